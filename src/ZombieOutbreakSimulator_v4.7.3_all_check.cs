@@ -99,4 +99,15 @@ public partial class ZOS_main : Script
 			}
 		}
 	}
+	private sealed partial class f
+	{
+		public long interval;
+		public EventHandler handler;
+		public d m;
+	}
+	private sealed class d
+	{
+		public Ped zombie;
+		public ZOS_main l;
+	}
 }

@@ -1,0 +1,23 @@
+using System;
+
+/// <summary>
+/// The example host: reads commands from standard input, one a line, until the end of input, and
+/// prints what each did. Commands: a key name (F6, Up, Down, Back, Return, any Keys name), wait MS,
+/// shoot, player X Y, drive MODEL, status.
+/// </summary>
+public static class Program
+{
+    public static void Main()
+    {
+        Console.OutputEncoding = new System.Text.UTF8Encoding(false);
+        ScriptDriver driver = new ScriptDriver();
+        string line;
+        while ((line = Console.ReadLine()) != null)
+        {
+            if (line.Trim().Length == 0)
+                continue;
+            Console.WriteLine("> " + line.Trim());
+            Console.Write(driver.Execute(line));
+        }
+    }
+}
