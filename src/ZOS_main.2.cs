@@ -85,12 +85,14 @@ public partial class ZOS_main : Script {
                     UIText startApocalypseMenu = new UIText(startApocalypse, new Point(mainT.Position.X, mainT.Position.Y + 40), 0.85f, Color.FromArgb(255, Color.White), GTA.Font.ChaletComprimeCologne, true, true, true);
                     startApocalypseMenu.Draw();
                 }
-                // Stopping only flips the flag, calls StopOtherEvents and removes the zone blip.
-                // Zombies already spawned stay in their slots.
+                // Stopping only flips the flag, calls StopOtherEvents, turns city traffic back on
+                // under realistic traffic and removes the zone blip. Zombies already spawned stay
+                // in their slots.
                 if(menuSelected == 1 && Game.IsKeyPressed(Keys.Return) && clickInterval < Game.GameTime) { //Click to this option
                     clickInterval = Game.GameTime + 200; //After clicking make interval before next click
                     apocalypseStatus = !apocalypseStatus; //Stop apocalypse
                     StopOtherEvents();
+                    if(realisticTraffic == "yes") EnableTraffic(); //City traffic back on
                     if(infectedZoneBlip != null) {
                         // The blip is hidden before it is removed, and the field is cleared so the
                         // start path can make a new one.
@@ -1866,8 +1868,10 @@ public partial class ZOS_main : Script {
                 }
             }
             // Cars in the infected zone are wrecked only when infected zones and realistic traffic
-            // are both on.
+            // are both on. City traffic is then off while the player is inside the zone, which
+            // needs DisableTraffic on every tick, and back on while he is outside it.
             if(infectedZones == "yes" && realisticTraffic == "yes") {
+            if(Game.Player.Character.Position.DistanceTo(infectedZoneCenter) < infectedZoneRadius) DisableTraffic(); else EnableTraffic();
             Vehicle[] allVehsTerritory = World.GetAllVehicles();
             if(allVehsTerritory.Count() >= 1) {
                 foreach(Vehicle infectedVehs in allVehsTerritory) {

@@ -12,7 +12,7 @@ public class OutbreakTests
     static Ped Player => ScriptDriver.Player;
 
     /// <summary>Opens the menu, presses Return on each given row, then on row 1 to start the outbreak.</summary>
-    static ScriptDriver Start(params int[] rows)
+    internal static ScriptDriver Start(params int[] rows)
     {
         ScriptDriver driver = new ScriptDriver();
         driver.Press(Keys.F6);
