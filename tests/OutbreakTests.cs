@@ -317,7 +317,7 @@ public class OutbreakTests
         Assert.Equal(VehicleHash.Insurgent, (VehicleHash)Player.CurrentVehicle.Model.Hash);
         Assert.Equal(Player, Player.CurrentVehicle.GetPedOnSeat(VehicleSeat.ExtraSeat5));
         driver.Wait(3000);
-        Assert.Single(World.GetAllVehicles().Where(v => v.Model == VehicleHash.Insurgent));
+        Assert.Single(World.GetAllVehicles(), v => v.Model == VehicleHash.Insurgent);
     }
 
     [Fact]
