@@ -176,6 +176,12 @@ namespace GTA
 
         public bool IsAttached() => attachedTo != null;
 
+        /// <summary>Turns the heading along the given way on the ground.</summary>
+        internal void Face(Vector3 way)
+        {
+            Heading = (float)(System.Math.Atan2(-way.X, way.Y) * 180.0 / System.Math.PI);
+        }
+
         public virtual void Delete()
         {
             foreach (Entity entity in World.Entities.Where(e => e.attachedTo == this).ToList())
@@ -295,7 +301,7 @@ namespace GTA
             Vector3 next = distance <= step ? goal.Value : Position + way * (step / distance);
             next.Z = World.GetGroundHeight(next);
             if (distance > 0f)
-                Heading = (float)(System.Math.Atan2(-way.X, way.Y) * 180.0 / System.Math.PI);
+                Face(way);
             base.Position = next;
             if (distance <= step)
                 goal = null;
@@ -399,7 +405,7 @@ namespace GTA
                     Speed = 0f;
                     return;
                 }
-                Heading = (float)(System.Math.Atan2(-way.X, way.Y) * 180.0 / System.Math.PI);
+                Face(way);
             }
             Position = GetOffsetInWorldCoords(new Vector3(0f, Speed * seconds, 0f));
         }
