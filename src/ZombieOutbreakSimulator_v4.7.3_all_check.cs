@@ -59,7 +59,7 @@ public partial class ZOS_main : Script
 					interval = Game.GameTime + 50;
 				}
 			}
-			if (m.zombie == null)
+			if (m.zombie == null || !m.zombie.Exists())
 			{
 				m.l.Tick -= handler;
 			}
@@ -88,7 +88,7 @@ public partial class ZOS_main : Script
 					}
 				}
 			}
-			if (o.zombie == null)
+			if (o.zombie == null || !o.zombie.Exists())
 			{
 				o.l.Tick -= handler;
 			}

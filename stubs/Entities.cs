@@ -111,8 +111,7 @@ namespace GTA
         }
 
         public Model Model { get; internal set; }
-        /// <summary>False once deleted.</summary>
-        public bool Exists { get; private set; } = true;
+        bool exists = true;
         /// <summary>False once the script released it to the game.</summary>
         public bool IsPersistent { get; private set; } = true;
         public int MaxHealth { get; set; }
@@ -144,7 +143,7 @@ namespace GTA
         /// <summary>Never above the maximum; a deleted entity has none.</summary>
         public int Health
         {
-            get { return Exists ? health : 0; }
+            get { return exists ? health : 0; }
             set { health = System.Math.Min(value, MaxHealth); }
         }
 
@@ -176,6 +175,9 @@ namespace GTA
 
         public bool IsAttached() => attachedTo != null;
 
+        /// <summary>False once deleted.</summary>
+        public bool Exists() => exists;
+
         /// <summary>Turns the heading along the given way on the ground.</summary>
         internal void Face(Vector3 way)
         {
@@ -186,7 +188,7 @@ namespace GTA
         {
             foreach (Entity entity in World.Entities.Where(e => e.attachedTo == this).ToList())
                 entity.Detach();
-            Exists = false;
+            exists = false;
             World.Entities.Remove(this);
         }
 

@@ -184,7 +184,7 @@ public class OutbreakTests
         Ped zombie = FirstZombie(driver);
         driver.PutPlayer(1000f, 1000f);
         driver.Wait(1100);
-        Assert.False(zombie.Exists);
+        Assert.False(zombie.Exists());
         Assert.DoesNotContain(zombie, Slots());
         Assert.Equal(0, ZOS_main.totalZombiesKilled);
     }
