@@ -456,9 +456,7 @@ public partial class ZOS_main : Script
 		// Pull targets out of slow vehicles
 		else if (target != null && zombie.Position.DistanceTo(target.Position) < 3.0f && target.CurrentVehicle != null && target.CurrentVehicle.Speed <= 5.0f)
 		{
-			// Vector3.Angle gives the angle between two position vectors, not a compass bearing
-			// from zombie to target.
-			zombie.Heading = Vector3.Angle(zombie.Position, target.Position);
+			zombie.Heading = (target.Position - zombie.Position).ToHeading();
 			zombie.Task.PlayAnimation("veh@van@rds_rear@enter_exit", "jack_base_perp", 4.0f, 2500, AnimationFlags.None);
 			target.Task.LeaveVehicle(LeaveVehicleFlags.BailOut);
 		}

@@ -181,7 +181,7 @@ namespace GTA
         /// <summary>Turns the heading along the given way on the ground.</summary>
         internal void Face(Vector3 way)
         {
-            Heading = (float)(System.Math.Atan2(-way.X, way.Y) * 180.0 / System.Math.PI);
+            Heading = way.ToHeading();
         }
 
         public virtual void Delete()

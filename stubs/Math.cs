@@ -44,15 +44,8 @@ namespace GTA.Math
             return this + new Vector3((float)System.Math.Cos(angle) * distance, (float)System.Math.Sin(angle) * distance, 0f);
         }
 
-        /// <summary>The angle in degrees between two vectors seen from the origin.</summary>
-        public static float Angle(Vector3 from, Vector3 to)
-        {
-            float lengths = from.Length() * to.Length();
-            if (lengths == 0f)
-                return 0f;
-            double cosine = (from.X * to.X + from.Y * to.Y + from.Z * to.Z) / lengths;
-            return (float)(System.Math.Acos(System.Math.Max(-1.0, System.Math.Min(1.0, cosine))) * 180.0 / System.Math.PI);
-        }
+        /// <summary>The heading of this way on the ground: degrees counter-clockwise, 0 faces +Y.</summary>
+        public float ToHeading() => (float)((System.Math.Atan2(-X, Y) * 180.0 / System.Math.PI + 360.0) % 360.0);
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
 
