@@ -749,10 +749,9 @@ public partial class ZOS_main : Script {
                         zombie1.Detach();
                     }
                 }
-                // Slot 1 deletes its zombie at 205 from the player, while slots 2 to 30 use 300. A
-                // deleted zombie is not counted as killed, so in realistic mode it stays in the
+                // A deleted zombie is not counted as killed, so in realistic mode it stays in the
                 // pool.
-                if(zombie1.Position.DistanceTo(Game.Player.Character.Position) >= 205f) { //If zombie far away from player delete it
+                if(zombie1.Position.DistanceTo(Game.Player.Character.Position) >= 300f) { //If zombie far away from player delete it
                     zombie1.Delete(); zombie1 = null;
                 }
                 else
@@ -790,7 +789,6 @@ public partial class ZOS_main : Script {
                         zombie2.Detach();
                     }
                 }
-                // The delete distance is 300 here, not the 205 used by slot 1.
                 if(zombie2.Position.DistanceTo(Game.Player.Character.Position) >= 300f) { //If zombie far away from player delete it
                     zombie2.Delete(); zombie2 = null;
                 }
@@ -1939,12 +1937,12 @@ public partial class ZOS_main : Script {
                         // The car is stopped and turned up to 45 degrees either way so it looks
                         // abandoned across the road.
                         infectedVehs.Heading = infectedVehs.Heading + GetRandomInt(-45,45);
-                        // Occupants are deleted so the car stays empty. Only the four standard
-                        // seats are checked.
-                        if(infectedVehs.Driver != null) infectedVehs.Driver.Delete();
-                        if(infectedVehs.GetPedOnSeat(VehicleSeat.Passenger) != null) infectedVehs.GetPedOnSeat(VehicleSeat.Passenger).Delete();
-                        if(infectedVehs.GetPedOnSeat(VehicleSeat.LeftRear) != null) infectedVehs.GetPedOnSeat(VehicleSeat.LeftRear).Delete();
-                        if(infectedVehs.GetPedOnSeat(VehicleSeat.RightRear) != null) infectedVehs.GetPedOnSeat(VehicleSeat.RightRear).Delete();
+                        // Occupants other than the player are deleted so the car stays empty. Only
+                        // the four standard seats are checked.
+                        if(infectedVehs.Driver != null && !infectedVehs.Driver.IsPlayer) infectedVehs.Driver.Delete();
+                        if(infectedVehs.GetPedOnSeat(VehicleSeat.Passenger) != null && !infectedVehs.GetPedOnSeat(VehicleSeat.Passenger).IsPlayer) infectedVehs.GetPedOnSeat(VehicleSeat.Passenger).Delete();
+                        if(infectedVehs.GetPedOnSeat(VehicleSeat.LeftRear) != null && !infectedVehs.GetPedOnSeat(VehicleSeat.LeftRear).IsPlayer) infectedVehs.GetPedOnSeat(VehicleSeat.LeftRear).Delete();
+                        if(infectedVehs.GetPedOnSeat(VehicleSeat.RightRear) != null && !infectedVehs.GetPedOnSeat(VehicleSeat.RightRear).IsPlayer) infectedVehs.GetPedOnSeat(VehicleSeat.RightRear).Delete();
                         // The mark stops the car from being wrecked again on the next tick.
                         infectedVehs.LodDistance = 800;
                     } else {
