@@ -8,18 +8,18 @@ using Control = GTA.Control;
 
 public partial class ZOS_main : Script
 {
-	private sealed partial class f
+	private sealed partial class SpeederZombieHandler
 	{
 		/// <summary>
 		/// Per-tick handler for a special zombie: wrecks and pushes vehicles within 5 units and
 		/// kills non-zombie peds within 4, then unhooks itself once the zombie is gone or dead.
 		/// </summary>
-		internal void n(object sender, EventArgs e)
+		internal void OnTick(object sender, EventArgs e)
 		{
 			if (interval < Game.GameTime)
 			{
 				bool hit = false;
-				Vehicle[] vehicles = World.GetNearbyVehicles(m.zombie.Position, 5f);
+				Vehicle[] vehicles = World.GetNearbyVehicles(special.zombie.Position, 5f);
 				Ped[] peds;
 				if (vehicles.Count() >= 1)
 				{
@@ -30,24 +30,24 @@ public partial class ZOS_main : Script
 							vehicle.EngineHealth = 0f;
 							vehicle.BodyHealth = 0f;
 							vehicle.Speed += 1f;
-							vehicle.Rotation = new Vector3(vehicle.Rotation.X, vehicle.Rotation.Y - m.l.GetRandomInt(2, 7), vehicle.Rotation.Z + 1f);
-							m.zombie.Task.PlayAnimation("melee@unarmed@streamed_core", "running_shove", 1f, 3000, AnimationFlags.None);
+							vehicle.Rotation = new Vector3(vehicle.Rotation.X, vehicle.Rotation.Y - special.script.GetRandomInt(2, 7), vehicle.Rotation.Z + 1f);
+							special.zombie.Task.PlayAnimation("melee@unarmed@streamed_core", "running_shove", 1f, 3000, AnimationFlags.None);
 							hit = true;
 						}
 					}
 				}
-				peds = World.GetNearbyPeds(m.zombie.Position, 4f);
+				peds = World.GetNearbyPeds(special.zombie.Position, 4f);
 				// The zombie itself is among the nearby peds, so at least two are needed before
 				// anyone else can be hit.
 				if (peds.Count() >= 2)
 				{
 					foreach (Ped ped in peds)
 					{
-						if (ped != null && ped != m.zombie && ped.RelationshipGroup != zombieGroup && !ped.IsInvincible)
+						if (ped != null && ped != special.zombie && ped.RelationshipGroup != zombieGroup && !ped.IsInvincible)
 						{
 							ped.Kill();
-							m.zombie.Task.Jump();
-							m.zombie.Task.PlayAnimation("melee@unarmed@streamed_core", "running_shove", 1f, 3000, AnimationFlags.None);
+							special.zombie.Task.Jump();
+							special.zombie.Task.PlayAnimation("melee@unarmed@streamed_core", "running_shove", 1f, 3000, AnimationFlags.None);
 							hit = true;
 						}
 					}
@@ -59,55 +59,55 @@ public partial class ZOS_main : Script
 					interval = Game.GameTime + 50;
 				}
 			}
-			if (m.zombie == null || !m.zombie.Exists())
+			if (special.zombie == null || !special.zombie.Exists())
 			{
-				m.l.Tick -= handler;
+				special.script.Tick -= handler;
 			}
-			else if (m.zombie != null && m.zombie.IsDead)
+			else if (special.zombie != null && special.zombie.IsDead)
 			{
-				m.l.Tick -= handler;
+				special.script.Tick -= handler;
 			}
 		}
 	}
-	private sealed class g
+	private sealed class KamikazeZombieHandler
 	{
 		public EventHandler handler;
-		public d o;
-		internal void p(object sender, EventArgs e)
+		public SpecialZombie special;
+		internal void OnTick(object sender, EventArgs e)
 		{
-			Ped[] peds = World.GetNearbyPeds(o.zombie.Position, 5f);
+			Ped[] peds = World.GetNearbyPeds(special.zombie.Position, 5f);
 			// Two or more, since the zombie counts itself; any nearby non-zombie makes it kill
 			// itself.
 			if (peds.Count() >= 2)
 			{
 				foreach (Ped ped in peds)
 				{
-					if (ped != null && ped != o.zombie && ped.RelationshipGroup != zombieGroup)
+					if (ped != null && ped != special.zombie && ped.RelationshipGroup != zombieGroup)
 					{
-						o.zombie.Kill();
+						special.zombie.Kill();
 					}
 				}
 			}
-			if (o.zombie == null || !o.zombie.Exists())
+			if (special.zombie == null || !special.zombie.Exists())
 			{
-				o.l.Tick -= handler;
+				special.script.Tick -= handler;
 			}
-			else if (o.zombie != null && o.zombie.IsDead)
+			else if (special.zombie != null && special.zombie.IsDead)
 			{
-				World.AddExplosion(o.zombie.Position, ExplosionType.Train, 3f, 1f);
-				o.l.Tick -= handler;
+				World.AddExplosion(special.zombie.Position, ExplosionType.Train, 3f, 1f);
+				special.script.Tick -= handler;
 			}
 		}
 	}
-	private sealed partial class f
+	private sealed partial class SpeederZombieHandler
 	{
 		public long interval;
 		public EventHandler handler;
-		public d m;
+		public SpecialZombie special;
 	}
-	private sealed class d
+	private sealed class SpecialZombie
 	{
 		public Ped zombie;
-		public ZOS_main l;
+		public ZOS_main script;
 	}
 }
