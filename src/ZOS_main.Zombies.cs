@@ -175,9 +175,8 @@ public partial class ZOS_main : Script
     private void GetTargetForZombie(Ped zombie, int zombieNumber)
     {
     	// The search radius is a fresh random value from 1 to zombieSeekRadius on every call, so
-    	// the same zombie may look near or far. zombieSeekRadius is turned into text and parsed
-    	// back, so it must print as a plain whole number.
-    	Ped[] nearbyPeds = World.GetNearbyPeds(zombie.Position, GetRandomInt(1, int.Parse(zombieSeekRadius.ToString())));
+    	// the same zombie may look near or far.
+    	Ped[] nearbyPeds = World.GetNearbyPeds(zombie.Position, GetRandomInt(1, (int)zombieSeekRadius));
         // The loop does not stop at the first match, so the last qualifying ped in the array
         // becomes the target. A zombieNumber outside 1 to 30 assigns nothing.
         foreach (Ped p in nearbyPeds)
@@ -318,68 +317,68 @@ public partial class ZOS_main : Script
 		if (!zombie.IsAttached())
 		{
 			// The third component of the attach offset holds this value and acts as height below
-			// the helicopter; the name yCoord does not match that slot. -2.4 is used for any model
-			// not listed below.
-			float yCoord = -2.4f;
+			// the helicopter. -2.4 is used for any model not listed below.
+			float zCoord = -2.4f;
 			int leftOrRight = GetRandomInt(1, 2);
 			// Annihilator
 			if (helicopter.Model == VehicleHash.Annihilator)
 			{
-				yCoord = -1.5f;
+				zCoord = -1.5f;
 			}
 			// Maverick
 			if (helicopter.Model == VehicleHash.Maverick)
 			{
-				yCoord = -1.4f;
+				zCoord = -1.4f;
 			}
 			// Police Maverick
 			if (helicopter.Model == VehicleHash.Polmav)
 			{
-				yCoord = -1.4f;
+				zCoord = -1.4f;
 			}
 			// Frogger
 			if (helicopter.Model == VehicleHash.Frogger)
 			{
-				yCoord = -1.4f;
+				zCoord = -1.4f;
 			}
 			// Frogger 2
 			if (helicopter.Model == VehicleHash.Frogger2)
 			{
-				yCoord = -1.4f;
+				zCoord = -1.4f;
 			}
 			// Buzzard Attack Chopper
 			if (helicopter.Model == VehicleHash.Buzzard)
 			{
-				yCoord = -1.9f;
+				zCoord = -1.9f;
 			}
 			// Buzzard
 			if (helicopter.Model == VehicleHash.Buzzard2)
 			{
-				yCoord = -1.9f;
+				zCoord = -1.9f;
 			}
 			// Cargobob
 			if (helicopter.Model == VehicleHash.Cargobob)
 			{
-				yCoord = -2.0f;
+				zCoord = -2.0f;
 			}
 			// Cargobob 2
 			if (helicopter.Model == VehicleHash.Cargobob2)
 			{
-				yCoord = -2.0f;
+				zCoord = -2.0f;
 			}
 			// Cargobob 3
 			if (helicopter.Model == VehicleHash.Cargobob3)
 			{
-				yCoord = -2.0f;
+				zCoord = -2.0f;
 			}
 			// Cargobob 4
 			if (helicopter.Model == VehicleHash.Cargobob4)
 			{
-				yCoord = -2.0f;
+				zCoord = -2.0f;
 			}
-			if (helicopter.Model == unchecked((VehicleHash)0xFD707EDE))
+			// Hunter
+			if (helicopter.Model == VehicleHash.Hunter)
 			{
-				yCoord = -2.3f;
+				zCoord = -2.3f;
 			}
 			
 			// Side 1 hangs at -1.1 facing -90 degrees, the other side at +1.1 facing +90, so each
@@ -387,13 +386,13 @@ public partial class ZOS_main : Script
 			// to 2.9.
 			if (leftOrRight == 1)
 			{
-				float zCoord = Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -1.9f, 2.9f);
-				zombie.AttachTo(helicopter, 0, new Vector3(-1.1f, zCoord, yCoord), new Vector3(0,0,-90));
+				float yCoord = Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -1.9f, 2.9f);
+				zombie.AttachTo(helicopter, 0, new Vector3(-1.1f, yCoord, zCoord), new Vector3(0,0,-90));
 			}
 			else
 			{
-				float zCoord = Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -1.9f, 2.9f);
-				zombie.AttachTo(helicopter, 0, new Vector3(1.1f, zCoord, yCoord), new Vector3(0,0,90));
+				float yCoord = Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -1.9f, 2.9f);
+				zombie.AttachTo(helicopter, 0, new Vector3(1.1f, yCoord, zCoord), new Vector3(0,0,90));
 			}
 		}
 		zombie.Task.PlayAnimation("amb@prop_human_muscle_chin_ups@male@idle_a", "idle_a", 1.0f, 3000, AnimationFlags.UpperBodyOnly);
