@@ -177,13 +177,13 @@ public partial class ZOS_main : Script
     /// Puts a roadblock 8 units behind the given vehicle, using the vehicle's offsets and heading.
     /// Types 1 to 6 choose the props; any other type places nothing. placeOnGround is not read.
     /// </summary>
-    private void CreateBarricades(Vehicle position, int type, bool placeOnGround)
+    private void CreateBarricades(Vehicle vehicle, int type, bool placeOnGround)
     {
-        float vehicleHeading = position.Heading ;
+        float vehicleHeading = vehicle.Heading ;
         if (type == 1) //Green road worker
         {
-          Prop barrier1 = World.CreateProp("prop_barrier_work05",position.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
-          Prop barrier2 = World.CreateProp("prop_barrier_work05",position.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
+          Prop barrier1 = World.CreateProp("prop_barrier_work05",vehicle.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
+          Prop barrier2 = World.CreateProp("prop_barrier_work05",vehicle.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
           // A roadblock is all or nothing: when any prop fails to spawn, the ones that did spawn
           // are deleted so half a barrier is never left behind.
           if (barrier1 != null && barrier2 != null)
@@ -207,8 +207,8 @@ public partial class ZOS_main : Script
         {
           // The third argument is false for the sacks and concrete props and true for the work
           // barriers and battle walls.
-          Prop barrier1 = World.CreateProp("prop_conc_sacks_02a",position.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),false,true) ;
-          Prop barrier2 = World.CreateProp("prop_conc_sacks_02a",position.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),false,true) ;
+          Prop barrier1 = World.CreateProp("prop_conc_sacks_02a",vehicle.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),false,true) ;
+          Prop barrier2 = World.CreateProp("prop_conc_sacks_02a",vehicle.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),false,true) ;
           if (barrier1 != null && barrier2 != null)
           {
             barrier1.Heading = vehicleHeading ;
@@ -226,8 +226,8 @@ public partial class ZOS_main : Script
         }
         else if (type == 3) //Concrete barriers
         {
-          Prop barrier1 = World.CreateProp("prop_mc_conc_barrier_01",position.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),false,true) ;
-          Prop barrier2 = World.CreateProp("prop_mc_conc_barrier_01",position.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),false,true) ;
+          Prop barrier1 = World.CreateProp("prop_mc_conc_barrier_01",vehicle.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),false,true) ;
+          Prop barrier2 = World.CreateProp("prop_mc_conc_barrier_01",vehicle.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),false,true) ;
           if (barrier1 != null && barrier2 != null)
           {
             barrier1.Heading = vehicleHeading ;
@@ -245,11 +245,11 @@ public partial class ZOS_main : Script
         }
         else if (type == 4) //Battle wall
         {
-          Prop barrier1 = World.CreateProp("ba_prop_battle_barrier_02a",position.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
-          Prop barrier2 = World.CreateProp("ba_prop_battle_barrier_02a",position.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
+          Prop barrier1 = World.CreateProp("ba_prop_battle_barrier_02a",vehicle.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
+          Prop barrier2 = World.CreateProp("ba_prop_battle_barrier_02a",vehicle.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
           // The middle piece sits 0.1 further back than the side pieces so it does not overlap
           // them exactly.
-          Prop barrier3 = World.CreateProp("ba_prop_battle_barrier_02a",position.GetOffsetInWorldCoords(new Vector3(0, -8.1f, 0)),true,true) ;
+          Prop barrier3 = World.CreateProp("ba_prop_battle_barrier_02a",vehicle.GetOffsetInWorldCoords(new Vector3(0, -8.1f, 0)),true,true) ;
           if (barrier1 != null && barrier2 != null && barrier3 != null)
           {
             barrier1.Heading = vehicleHeading ;
@@ -271,9 +271,9 @@ public partial class ZOS_main : Script
         }
         else if (type == 5) //Mixed cone design
         {
-          Prop barrier1 = World.CreateProp("prop_barrier_work05",position.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
-          Prop barrier2 = World.CreateProp("prop_barrier_work05",position.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
-          Prop barrier3 = World.CreateProp("prop_barrier_work02a",position.GetOffsetInWorldCoords(new Vector3(0, -8.1f, 0)),true,true) ;
+          Prop barrier1 = World.CreateProp("prop_barrier_work05",vehicle.GetOffsetInWorldCoords(new Vector3(-2, -8, 0)),true,true) ;
+          Prop barrier2 = World.CreateProp("prop_barrier_work05",vehicle.GetOffsetInWorldCoords(new Vector3(2, -8, 0)),true,true) ;
+          Prop barrier3 = World.CreateProp("prop_barrier_work02a",vehicle.GetOffsetInWorldCoords(new Vector3(0, -8.1f, 0)),true,true) ;
           if (barrier1 != null && barrier2 != null && barrier3 != null)
           {
             barrier1.Heading = vehicleHeading ;
@@ -295,13 +295,13 @@ public partial class ZOS_main : Script
         }
         else if (type == 6) //Cone and plank
         {
-          Prop barrier1 = World.CreateProp("prop_barier_conc_05c",position.GetOffsetInWorldCoords(new Vector3(-2.5f, -8, 0)),true,true) ;
-          Prop barrier2 = World.CreateProp("prop_barier_conc_05c",position.GetOffsetInWorldCoords(new Vector3(2.5f, -8, 0)),true,true) ;
+          Prop barrier1 = World.CreateProp("prop_barier_conc_05c",vehicle.GetOffsetInWorldCoords(new Vector3(-2.5f, -8, 0)),true,true) ;
+          Prop barrier2 = World.CreateProp("prop_barier_conc_05c",vehicle.GetOffsetInWorldCoords(new Vector3(2.5f, -8, 0)),true,true) ;
           // The planks sit 0.7 units behind the cones and reach 5.5 units to each side, making
           // this the widest layout.
-          Prop barrier3 = World.CreateProp("prop_mp_barrier_02b",position.GetOffsetInWorldCoords(new Vector3(0, -8.7f, 0)),false,true) ;
-          Prop barrier4 = World.CreateProp("prop_mp_barrier_02b",position.GetOffsetInWorldCoords(new Vector3(-5.5f, -8.7f, 0)),false,true) ;
-          Prop barrier5 = World.CreateProp("prop_mp_barrier_02b",position.GetOffsetInWorldCoords(new Vector3(5.5f, -8.7f, 0)),false,true) ;
+          Prop barrier3 = World.CreateProp("prop_mp_barrier_02b",vehicle.GetOffsetInWorldCoords(new Vector3(0, -8.7f, 0)),false,true) ;
+          Prop barrier4 = World.CreateProp("prop_mp_barrier_02b",vehicle.GetOffsetInWorldCoords(new Vector3(-5.5f, -8.7f, 0)),false,true) ;
+          Prop barrier5 = World.CreateProp("prop_mp_barrier_02b",vehicle.GetOffsetInWorldCoords(new Vector3(5.5f, -8.7f, 0)),false,true) ;
           if (barrier1 != null && barrier2 != null && barrier3 != null && barrier4 != null && barrier5 != null)
           {
             barrier1.Heading = vehicleHeading ;
