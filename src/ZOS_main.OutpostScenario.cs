@@ -157,12 +157,10 @@ public partial class ZOS_main : Script
 					// Sets the same draw distance of 800 as the frame prop, so walls far along the
 					// line are still drawn.
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
 					// Adds a random twist of up to 3 degrees either way, so consecutive walls do
-					// not line up exactly. Httt refers to the same prop, so this turns the wall
-					// itself. It comes before the soldier call, which reads the twisted
-					// barrier4.Heading.
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					// not line up exactly. It comes before the soldier call, which reads the
+					// twisted barrier4.Heading.
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					// This is the height gate for the step. The final true passed to CreateProp
 					// asks for ground placement, so the wall's Z follows the terrain here.
 					// Anything more than 0.5 above or below the frame prop counts as uneven.
@@ -320,8 +318,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					// A failed check here ends the left side after the first step.
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
@@ -456,8 +453,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -590,8 +586,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -724,8 +719,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -858,8 +852,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -992,8 +985,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1126,8 +1118,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1261,8 +1252,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1398,8 +1388,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					// Same 0.5 height gate as on the left, against the same frame Z. A failure
 					// here sets rightBlocked and ends the right side.
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
@@ -1537,8 +1526,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1671,8 +1659,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1805,8 +1792,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -1939,8 +1925,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -2073,8 +2058,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -2207,8 +2191,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -2341,8 +2324,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
@@ -2476,8 +2458,7 @@ public partial class ZOS_main : Script
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
-					Prop Httt = barrier4;
-					Httt.Heading = Httt.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
+					barrier4.Heading = barrier4.Heading + Function.Call<float>(Hash.GET_RANDOM_FLOAT_IN_RANGE, -3f, 3f);
 					if (barrier4.Position.Z > barrier.Position.Z + 0.5f || barrier4.Position.Z < barrier.Position.Z - 0.5f)
 					{
 						barrier4.Delete();
