@@ -38,10 +38,10 @@ public partial class ZOS_main : Script
 		Truck.HasCollision = false;
 				
 		//Setup position
-		float X = -1f;
-		// Y is not a depth. It is the right side's X offset in the frame, mirroring X for the
+		float leftX = -1f;
+		// rightX is the right side's offset along the frame's X axis, mirroring leftX for the
 		// left. Both start one unit off centre, so the first steps sit at -1 and +1.
-		float Y = 1f;
+		float rightX = 1f;
 
 		//Indicators for a blocked side
 		bool leftBlocked = false;
@@ -149,7 +149,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				// If the prop fails to spawn, no height check runs and the side stays open. XCover
 				// was already set, so the next step still moves 4 units further along.
 				if (barrier4 != null)
@@ -190,11 +190,11 @@ public partial class ZOS_main : Script
 				// units as a wall step.
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
-				// The support wall is only a ground probe at (X, 0). It never stays as cover; only
-				// its ground-placed Z feeds the 0.5 check. The vehicle below spawns at (X, -2),
-				// two units away from the probed spot, so the ground under the vehicle itself is
-				// not tested.
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				// The support wall is only a ground probe at (leftX, 0). It never stays as cover;
+				// only its ground-placed Z feeds the 0.5 check. The vehicle below spawns at
+				// (leftX, -2), two units away from the probed spot, so the ground under the vehicle
+				// itself is not tested.
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -208,34 +208,34 @@ public partial class ZOS_main : Script
 				SupportWall.Delete();
 				if (standSoldier)
 				{
-					// Picks one of five vehicles to park 2 units behind the line at this X. The
+					// Picks one of five vehicles to park 2 units behind the line at this leftX. The
 					// extra arguments differ per vehicle and are passed to CreateEventVehicle as
 					// they stand.
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -246,8 +246,8 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Second left step. It is reached only if the first did not block the side, so X is -5
-			// here.
+			// Second left step. It is reached only if the first did not block the side, so leftX
+			// is -5 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -314,7 +314,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -336,8 +336,8 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
-				// Same ground probe as the first step, now at X -5.
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				// Same ground probe as the first step, now at leftX -5.
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -350,28 +350,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -382,7 +382,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Third left step; X is -9 here.
+			// Third left step; leftX is -9 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -449,7 +449,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -470,7 +470,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -483,28 +483,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -515,7 +515,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Fourth left step; X is -13 here.
+			// Fourth left step; leftX is -13 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -582,7 +582,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -603,7 +603,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -616,28 +616,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -648,7 +648,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Fifth left step; X is -17 here.
+			// Fifth left step; leftX is -17 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -715,7 +715,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -736,7 +736,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -749,28 +749,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 
 		//Keep going left.
@@ -781,7 +781,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Sixth left step; X is -21 here.
+			// Sixth left step; leftX is -21 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -848,7 +848,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -869,7 +869,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -882,28 +882,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -914,7 +914,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Seventh left step; X is -25 here.
+			// Seventh left step; leftX is -25 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -981,7 +981,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1002,7 +1002,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1015,28 +1015,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -1047,7 +1047,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Eighth left step; X is -29 here.
+			// Eighth left step; leftX is -29 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1114,7 +1114,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1135,7 +1135,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1148,28 +1148,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Keep going left.
@@ -1180,8 +1180,8 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Ninth and last left step; X is -33 here. The -37 it leaves in X afterwards is not
-			// read again.
+			// Ninth and last left step; leftX is -33 here. The -37 it leaves in leftX afterwards is
+			// not read again.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1248,7 +1248,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(X, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(leftX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1269,7 +1269,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = -4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(X, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(leftX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1282,28 +1282,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(X, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(leftX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			X += XCover;
+			leftX += XCover;
 		}
 		
 		//Now lets go right.
@@ -1315,7 +1315,7 @@ public partial class ZOS_main : Script
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
 			// First right step. rightBlocked is separate from leftBlocked, so a blocked left side
-			// does not stop this one. This side uses Y as its X offset with a +4 step, mirroring
+			// does not stop this one. This side uses rightX as its offset with a +4 step, mirroring
 			// the left: offsets 1, 5, 9 and so on up to 33.
 			if (DeathWallChance != 1)
 			{
@@ -1330,7 +1330,7 @@ public partial class ZOS_main : Script
 					barrierToSpawn = "prop_mb_sandblock_02";
 					heading = 90f;
 					YOffset = 0f;
-					// XCover is +4 on this side, and it is added to Y rather than X.
+					// XCover is +4 on this side, and it is added to rightX rather than leftX.
 					XCover = 4f;
 				}
 				if (rand == 2)
@@ -1384,7 +1384,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1407,8 +1407,8 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
-				// Ground probe at (Y, 0). It is deleted on both paths, as on the left.
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				// Ground probe at (rightX, 0). It is deleted on both paths, as on the left.
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1421,30 +1421,30 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						// The right-side vehicles use Y as the across offset and the same 2 units
-						// behind the line.
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						// The right-side vehicles use rightX as the across offset and the same 2
+						// units behind the line.
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -1455,7 +1455,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Second right step; Y is 5 here.
+			// Second right step; rightX is 5 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1522,7 +1522,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1543,7 +1543,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1556,28 +1556,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -1588,7 +1588,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Third right step; Y is 9 here.
+			// Third right step; rightX is 9 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1655,7 +1655,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1676,7 +1676,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1689,28 +1689,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -1721,7 +1721,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Fourth right step; Y is 13 here.
+			// Fourth right step; rightX is 13 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1788,7 +1788,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1809,7 +1809,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1822,28 +1822,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -1854,7 +1854,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Fifth right step; Y is 17 here.
+			// Fifth right step; rightX is 17 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -1921,7 +1921,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -1942,7 +1942,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -1955,28 +1955,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -1987,7 +1987,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Sixth right step; Y is 21 here.
+			// Sixth right step; rightX is 21 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -2054,7 +2054,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -2075,7 +2075,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -2088,28 +2088,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -2120,7 +2120,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Seventh right step; Y is 25 here.
+			// Seventh right step; rightX is 25 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -2187,7 +2187,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -2208,7 +2208,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -2221,28 +2221,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -2253,7 +2253,7 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Eighth right step; Y is 29 here.
+			// Eighth right step; rightX is 29 here.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -2320,7 +2320,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -2341,7 +2341,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -2354,28 +2354,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 		
 		//Keep going right.
@@ -2386,8 +2386,8 @@ public partial class ZOS_main : Script
 			
 			//Chance of a barrier spawning, don't want a straight line.
 			int DeathWallChance = GetRandomInt(1, 4);
-			// Ninth and last right step; Y is 33 here. The 37 it leaves in Y afterwards is not
-			// read again.
+			// Ninth and last right step; rightX is 33 here. The 37 it leaves in rightX afterwards
+			// is not read again.
 			if (DeathWallChance != 1)
 			{
 				//Spawn in death walls, death walls are barriers with a built in enemy cover, designed to make your path to the mission not straight.
@@ -2454,7 +2454,7 @@ public partial class ZOS_main : Script
 				}
 				
 				//Now lets spawn a barrier, we need one hooman.
-				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(Y, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
+				Prop barrier4 = World.CreateProp(barrierToSpawn, barrier.GetOffsetInWorldCoords(new Vector3(rightX, YOffset, 0)), new Vector3(0, 0, barrier.Heading + heading), false, true);
 				if (barrier4 != null)
 				{
 					barrier4.LodDistance = 800;
@@ -2475,7 +2475,7 @@ public partial class ZOS_main : Script
 				bool standSoldier = true;
 				XCover = 4f;
 				//Support wall
-				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(Y, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
+				Prop SupportWall = World.CreateProp("prop_mb_sandblock_02", barrier.GetOffsetInWorldCoords(new Vector3(rightX, 0, 0)), new Vector3(0, 0, barrier.Heading), false, true);
 				if (SupportWall.Position.Z > barrier.Position.Z + 0.5f || SupportWall.Position.Z < barrier.Position.Z - 0.5f)
 				{
 					SupportWall.Delete();
@@ -2488,28 +2488,28 @@ public partial class ZOS_main : Script
 					int DeathSoldier = GetRandomInt(1, 5);
 					if (DeathSoldier == 1)
 					{
-						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Insurgent, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, true, true, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 2)
 					{
-						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Barracks, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 3)
 					{
-						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Crusader, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 0, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, false, barrier.Heading);
 					}
 					if (DeathSoldier == 4)
 					{
-						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.APC, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 2, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 					if (DeathSoldier == 5)
 					{
-						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(Y, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
+						CreateEventVehicle(VehicleHash.Rhino, barrier.GetOffsetInWorldCoords(new Vector3(rightX, -2f, 0)), false, 1, "s_m_y_marine_03", WeaponHash.CarbineRifle, false, false, 0, true, barrier.Heading);
 					}
 				}
 			}
 			//Add the cover distance.
-			Y += XCover;
+			rightX += XCover;
 		}
 
 		//Get rid of the map props.
