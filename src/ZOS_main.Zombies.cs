@@ -160,7 +160,7 @@ public partial class ZOS_main : Script
 	    		long wakeTimer = Game.GameTime + 5000;
         		enableActions = true;
 		        EventHandler handler = null;
-				Tick += handler = (o, r) =>
+				Tick += handler = (sender, e) =>
 				{
 					if (Game.GameTime > wakeTimer) {
 						Tick -= handler;
