@@ -401,9 +401,9 @@ public partial class ZOS_main : Script
                   if (didAction == true){interval = Game.GameTime + 50 ;}
                 }
 
-                // The handler is removed from the tick list once the zombie is dead; a dead zombie
-                // can never act again.
-                if (zombie == null)
+                // The handler is removed from the tick list once the zombie is gone or dead; such a
+                // zombie can never act again.
+                if (zombie == null || !zombie.Exists())
                 {
                     Tick -= handler;
                 }
@@ -423,7 +423,7 @@ public partial class ZOS_main : Script
             zombie.Health = zombie.MaxHealth ;
             zombie.CanRagdoll = false ;
             EventHandler handler = null;
-            // No cooldown here: the nearby check runs on every tick until the ped is dead.
+            // No cooldown here: the nearby check runs on every tick until the ped is gone or dead.
             handler = (sender, e) =>
             {
                 Ped[] nearbyPed = World.GetNearbyPeds(zombie.Position, 5f) ;
@@ -442,7 +442,8 @@ public partial class ZOS_main : Script
                   }
                 }
 
-                if (zombie == null)
+                // A zombie removed from the world without dying unhooks here and does not explode.
+                if (zombie == null || !zombie.Exists())
                 {
                     Tick -= handler;
                 }

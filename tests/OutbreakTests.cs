@@ -230,7 +230,7 @@ public class OutbreakTests
     }
 
     [Fact]
-    public void SpeederWrecksAndKillsAndKamikazeExplodes()
+    public void SpeederWrecksAndKillsAndKamikazeExplodesOnlyWhenItDies()
     {
         ScriptDriver driver = Start(Special, OtherScenarios);
         ClearPeds();
@@ -263,6 +263,13 @@ public class OutbreakTests
         Assert.True(kamikaze.IsDead);
         Assert.Contains(kamikaze.Position, Host.Explosions);
         Assert.True(witness.IsDead);
+
+        Ped removed = kind("a_m_m_fatlatin_01");
+        int explosions = Host.Explosions.Count;
+        removed.Position = new Vector3(0f, 1000f, 0f);
+        driver.Wait(1100);
+        Assert.False(removed.Exists());
+        Assert.Equal(explosions, Host.Explosions.Count);
     }
 
     [Fact]
