@@ -549,7 +549,7 @@ public partial class ZOS_main : Script
 		Function.Call(Hash.SET_ALL_LOW_PRIORITY_VEHICLE_GENERATORS_ACTIVE, false);
 		Function.Call(Hash.SET_NUMBER_OF_PARKED_VEHICLES, 0);
 		Function.Call(Hash.SET_DISTANT_CARS_ENABLED, false);
-		Function.Call(unchecked((Hash)0xC9F98AC1884E73A2), true);
+		Function.Call((Hash)0xC9F98AC1884E73A2, true);
 		Function.Call(Hash.SET_VEHICLE_POPULATION_BUDGET, 0);
 		Function.Call(Hash.SET_PED_POPULATION_BUDGET, 0);
 		// The this-frame density settings last one frame only, so this method must run every tick
@@ -585,7 +585,7 @@ public partial class ZOS_main : Script
 		Function.Call(Hash.SET_ALL_LOW_PRIORITY_VEHICLE_GENERATORS_ACTIVE, true);
 		Function.Call(Hash.SET_NUMBER_OF_PARKED_VEHICLES, -1);
 		Function.Call(Hash.SET_DISTANT_CARS_ENABLED, true);
-		Function.Call(unchecked((Hash)0xC9F98AC1884E73A2), false);
+		Function.Call((Hash)0xC9F98AC1884E73A2, false);
 	}
 
 	// Get random int
