@@ -20,7 +20,6 @@ public partial class ZOS_main : Script
 			{
 				bool hit = false;
 				Vehicle[] vehicles = World.GetNearbyVehicles(special.zombie.Position, 5f);
-				Ped[] peds;
 				if (vehicles.Count() >= 1)
 				{
 					foreach (Vehicle vehicle in vehicles)
@@ -36,7 +35,7 @@ public partial class ZOS_main : Script
 						}
 					}
 				}
-				peds = World.GetNearbyPeds(special.zombie.Position, 4f);
+				Ped[] peds = World.GetNearbyPeds(special.zombie.Position, 4f);
 				// The zombie itself is among the nearby peds, so at least two are needed before
 				// anyone else can be hit.
 				if (peds.Count() >= 2)
