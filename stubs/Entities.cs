@@ -178,12 +178,6 @@ namespace GTA
         /// <summary>False once deleted.</summary>
         public bool Exists() => exists;
 
-        /// <summary>Turns the heading along the given way on the ground.</summary>
-        internal void Face(Vector3 way)
-        {
-            Heading = way.ToHeading();
-        }
-
         public virtual void Delete()
         {
             foreach (Entity entity in World.Entities.Where(e => e.attachedTo == this).ToList())
@@ -303,7 +297,7 @@ namespace GTA
             Vector3 next = distance <= step ? goal.Value : Position + way * (step / distance);
             next.Z = World.GetGroundHeight(next);
             if (distance > 0f)
-                Face(way);
+                Heading = way.ToHeading();
             base.Position = next;
             if (distance <= step)
                 goal = null;
@@ -407,7 +401,7 @@ namespace GTA
                     Speed = 0f;
                     return;
                 }
-                Face(way);
+                Heading = way.ToHeading();
             }
             Position = GetOffsetInWorldCoords(new Vector3(0f, Speed * seconds, 0f));
         }
